@@ -12,6 +12,7 @@ namespace WpfCommands
         public static RoutedUICommand SortCustomers;
         public static RoutedUICommand DeleteCustomer;
         private SampleDataService dataService;
+        private System.EventHandler deleteCanExecuteChanged;
 
         static CommandsDemo()
         {
@@ -39,13 +40,15 @@ namespace WpfCommands
                     CanExecuteDeleteCustomer));
             // CanExecuteChanged on a routed command fires on any requery (focus, selection,
             // input), so the hint text follows the button's enabled state.
-            DeleteCustomer.CanExecuteChanged += delegate 
+            // The command manager holds handlers weakly; the field keeps this one with the window.
+            deleteCanExecuteChanged = delegate 
             {
                 bool can = AvalonCommandsHelper.CanExecuteCommandSource(deleteButton);
                 deleteText.Text = can ? "Delete selected customer" :
                     "Select customer to delete";
             
             };
+            DeleteCustomer.CanExecuteChanged += deleteCanExecuteChanged;
         }
 
         private void SortCustomersHandler(object sender, ExecutedRoutedEventArgs e)
